@@ -2,11 +2,18 @@ using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Data.EntityClient;
+using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.ServiceModel.DomainServices.Server;
 using System.Xml.Serialization;
+
+[assembly: EdmSchemaAttribute()]
+[assembly: EdmRelationshipAttribute("ChinookModel", "FK__Album__ArtistId__276EDEB3", "Artist", RelationshipMultiplicity.One, typeof(MediaStore.Web.Models.Artist), "Album", RelationshipMultiplicity.Many, typeof(MediaStore.Web.Models.Album), true)]
+[assembly: EdmRelationshipAttribute("ChinookModel", "FK__Track__AlbumId__286302EC", "Album", RelationshipMultiplicity.ZeroOrOne, typeof(MediaStore.Web.Models.Album), "Track", RelationshipMultiplicity.Many, typeof(MediaStore.Web.Models.Track), true)]
+[assembly: EdmRelationshipAttribute("ChinookModel", "FK__Track__GenreId__2A4B4B5E", "Genre", RelationshipMultiplicity.ZeroOrOne, typeof(MediaStore.Web.Models.Genre), "Track", RelationshipMultiplicity.Many, typeof(MediaStore.Web.Models.Track), true)]
+[assembly: EdmRelationshipAttribute("ChinookModel", "FK__Track__MediaType__29572725", "MediaType", RelationshipMultiplicity.One, typeof(MediaStore.Web.Models.MediaType), "Track", RelationshipMultiplicity.Many, typeof(MediaStore.Web.Models.Track), true)]
 
 namespace MediaStore.Web.Models {
     
