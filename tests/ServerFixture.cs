@@ -1,18 +1,23 @@
 namespace MediaStore.Web.Tests
 {
     using System;
+    using System.Collections.Generic;
     using System.Diagnostics;
     using System.IO;
     using System.Net;
     using System.Net.Http;
     using System.Net.Sockets;
     using System.Threading;
+    using System.Web.Script.Serialization;
     using Xunit;
 
-    // Starts the program with the README's start command on free loopback ports and stops it at the end.
+    // Starts the program with the README's start command on free loopback ports and a fresh data folder, and
+    // stops it at the end.
     public sealed class ServerFixture : IDisposable
     {
         private readonly Process server;
+
+        private readonly string dataDirectory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
 
         public ServerFixture()
         {
@@ -27,6 +32,7 @@ namespace MediaStore.Web.Tests
             var start = new ProcessStartInfo("bash", "start") { WorkingDirectory = root, UseShellExecute = false };
             start.EnvironmentVariables["PORT"] = port.ToString();
             start.EnvironmentVariables["FASTCGI_PORT"] = FreePort().ToString();
+            start.EnvironmentVariables["DATA_DIR"] = this.dataDirectory;
             this.server = Process.Start(start);
 
             using (var client = new HttpClient())
@@ -63,6 +69,13 @@ namespace MediaStore.Web.Tests
         {
             Process.Start("kill", "-TERM " + this.server.Id).WaitForExit();
             this.server.WaitForExit(30000);
+            Directory.Delete(this.dataDirectory, true);
+        }
+
+        public static Dictionary<string, object> Json(HttpResponseMessage response)
+        {
+            Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+            return new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(response.Content.ReadAsStringAsync().Result);
         }
 
         private static int FreePort()
