@@ -1,6 +1,7 @@
 // Stand-in for the WCF RIA Services JSON endpoint, which no package serves. A request for
 // …/<Namespace-Type>.svc/json/<Operation> calls that operation of that [EnableClientAccess] domain service
-// with the parameters bound by name (query string on GET, a JSON object body on POST) and writes JSON.
+// with the parameters bound by name (query string on GET, a JSON object body on POST) and validated, and
+// writes JSON.
 namespace System.ServiceModel.DomainServices.Hosting
 {
     using System.Collections;
@@ -61,6 +62,13 @@ namespace System.ServiceModel.DomainServices.Hosting
                 var arguments = Bind(context.Request, method, serializer);
                 using (var service = (DomainService)Activator.CreateInstance(type))
                 {
+                    var errors = Validate(service, method, arguments);
+                    if (errors.Count > 0)
+                    {
+                        Write(context, 400, "text/plain", string.Join("\n", errors));
+                        return;
+                    }
+
                     var result = Unwrap(() => method.Invoke(service, arguments));
                     var name = method.Name + "Result";
                     Write(context, 200, "application/json", serializer.Serialize(new Dictionary<string, object>
@@ -93,6 +101,27 @@ namespace System.ServiceModel.DomainServices.Hosting
             return method.GetParameters()
                 .Select(parameter => values.ContainsKey(parameter.Name) ? serializer.ConvertToType(values[parameter.Name], parameter.ParameterType) : null)
                 .ToArray();
+        }
+
+        /// <summary>
+        /// As the framework checks a call before it is made: each parameter's validation attributes, then
+        /// each object argument's own attributes, all properties.
+        /// </summary>
+        private static List<string> Validate(DomainService service, MethodInfo method, object[] arguments)
+        {
+            var results = new List<ValidationResult>();
+            foreach (var parameter in method.GetParameters())
+            {
+                var argument = arguments[parameter.Position];
+                var attributes = parameter.GetCustomAttributes(typeof(ValidationAttribute), true).Cast<ValidationAttribute>();
+                Validator.TryValidateValue(argument, new ValidationContext(service, null, null) { MemberName = parameter.Name, DisplayName = parameter.Name }, results, attributes);
+                if (argument != null && Type.GetTypeCode(argument.GetType()) == TypeCode.Object)
+                {
+                    Validator.TryValidateObject(argument, new ValidationContext(argument, null, null), results, true);
+                }
+            }
+
+            return results.Select(result => result.ErrorMessage).ToList();
         }
 
         private static object Unwrap(Func<object> call)
