@@ -78,6 +78,22 @@ namespace MediaStore.Web.Tests
             return new JavaScriptSerializer().Deserialize<Dictionary<string, object>>(response.Content.ReadAsStringAsync().Result);
         }
 
+        /// <summary>What the sqlite3 shell prints for a query of the accounts database.</summary>
+        public string QueryAccounts(string sql)
+        {
+            var start = new ProcessStartInfo("sqlite3", Path.Combine(this.dataDirectory, "Accounts.sqlite") + " \"" + sql + "\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true
+            };
+            using (var sqlite = Process.Start(start))
+            {
+                var output = sqlite.StandardOutput.ReadToEnd();
+                sqlite.WaitForExit();
+                return output.Trim();
+            }
+        }
+
         private static int FreePort()
         {
             var listener = new TcpListener(IPAddress.Loopback, 0);
