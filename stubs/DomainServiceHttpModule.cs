@@ -69,7 +69,7 @@ namespace System.ServiceModel.DomainServices.Hosting
                         return;
                     }
 
-                    var result = Unwrap(() => method.Invoke(service, arguments));
+                    var result = method.Invoke(service, arguments);
                     var name = method.Name + "Result";
                     Write(context, 200, "application/json", serializer.Serialize(new Dictionary<string, object>
                     {
@@ -79,7 +79,8 @@ namespace System.ServiceModel.DomainServices.Hosting
             }
             catch (Exception exception)
             {
-                Write(context, 500, "text/plain", exception.Message);
+                // A reflected call wraps what the operation throws.
+                Write(context, 500, "text/plain", (exception is TargetInvocationException ? exception.InnerException : exception).Message);
             }
         }
 
@@ -122,18 +123,6 @@ namespace System.ServiceModel.DomainServices.Hosting
             }
 
             return results.Select(result => result.ErrorMessage).ToList();
-        }
-
-        private static object Unwrap(Func<object> call)
-        {
-            try
-            {
-                return call();
-            }
-            catch (TargetInvocationException exception)
-            {
-                throw exception.InnerException;
-            }
         }
 
         private static bool IsEntityResult(Type type)
