@@ -53,7 +53,8 @@ namespace System.ServiceModel.DomainServices.Server.ApplicationServices
         /// <summary>Saves the user's profile properties; only the signed-in user of that name may.</summary>
         public void UpdateUser(T user)
         {
-            if (SignedInName() == null || user.Name != SignedInName())
+            var name = SignedInName();
+            if (name == null || user.Name != name)
             {
                 throw new UnauthorizedAccessException("Only the signed-in user's own profile can be updated.");
             }
