@@ -47,8 +47,7 @@ namespace MediaStore.Web.Tests
             var client = this.server.NewClient();
             await RegistrationTests.CreateUser(client, "careful_user", "careful_user@example.com", "secret1!");
 
-            var login = ServerFixture.Json(await client.GetAsync(Service + "Login?userName=careful_user&password=secret2!&isPersistent=false&customData="));
-            Assert.Null(login["LoginResult"]);
+            Assert.Null(await Call(client, "Login?userName=careful_user&password=secret2!&isPersistent=false&customData="));
             Assert.Equal(string.Empty, (await Call(client, "GetUser"))["Name"]);
 
             var update = await client.PostAsync(Service + "UpdateUser", new StringContent("{\"user\":{\"Name\":\"careful_user\",\"FriendlyName\":\"Stranger\"}}", Encoding.UTF8, "application/json"));
