@@ -23,7 +23,7 @@ namespace System.ServiceModel.DomainServices.Server
     }
 
     /// <summary>Marks an association whose related entities go out with the entity.</summary>
-    [AttributeUsage(AttributeTargets.Property | AttributeTargets.Field)]
+    [AttributeUsage(AttributeTargets.Property)]
     public sealed class IncludeAttribute : Attribute
     {
     }

@@ -21,7 +21,7 @@ namespace MediaStore.Web.Models {
             public global::System.Nullable<int> AlbumId { get; set; }
 
             [global::System.ServiceModel.DomainServices.Server.IncludeAttribute()]
-            public global::System.Data.Objects.DataClasses.EntityCollection<global::MediaStore.Web.Models.Genre> Genre;
+            public global::MediaStore.Web.Models.Genre Genre { get; set; }
 
             public global::System.Nullable<int> Bytes { get; set; }
 
