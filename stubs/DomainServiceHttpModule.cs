@@ -70,10 +70,9 @@ namespace System.ServiceModel.DomainServices.Hosting
                     }
 
                     var result = method.Invoke(service, arguments);
-                    var name = method.Name + "Result";
                     Write(context, 200, "application/json", serializer.Serialize(new Dictionary<string, object>
                     {
-                        { name, IsEntityResult(method.ReturnType) ? Entities(result) : result is Enum ? result.ToString() : result }
+                        { method.Name + "Result", IsEntityResult(method.ReturnType) ? Entities(result) : result is Enum ? result.ToString() : result }
                     }));
                 }
             }

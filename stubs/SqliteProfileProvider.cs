@@ -134,7 +134,7 @@ namespace MediaStore.Stubs
         {
             var command = connection.CreateCommand();
             command.CommandText = sql;
-            AddParameter(command, "@Username", (string)context["UserName"]);
+            AddParameter(command, "@Username", context["UserName"]);
             AddParameter(command, "@ApplicationName", this.ApplicationName);
             return command;
         }
